@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraTreeList.Columns;
 using System.ComponentModel;
 using LANRERIAIntUtility;
 
@@ -41,12 +39,16 @@ namespace BraviLia
             }
             set
             {
-                // Only this control's Visible changes here. Unlike the other controls, the setter
-                // does not update ControlLabel.
+                // Visible is touched only on a real change. The label receives the value on every
+                // set.
                 if (m_LANRERIAVisibility != value)
                 {
                     this.Visible = value;
                     m_LANRERIAVisibility = value;
+                }
+                if (m_ControlLabel != null)
+                {
+                    m_ControlLabel.LANRERIAVisibility = value;
                 }
             }
         }
