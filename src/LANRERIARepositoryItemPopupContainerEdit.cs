@@ -8,7 +8,7 @@ namespace BraviLia
     /// </summary>
     public class LANRERIARepositoryItemPopupContainerEdit : RepositoryItemPopupContainerEdit
     {
-        public const string CustomEditName = "CustomPopupContainerEdit";
+        private const string CustomEditName = "CustomPopupContainerEdit";
 
         public override string EditorTypeName
         {
