@@ -164,9 +164,8 @@ namespace BraviLia
         {
             get
             {
-                // Only the getter doubles single quotes, so "it's" reads back as "it''s". Writing
-                // that result back stores the doubled form, and the next read gives four quotes.
-                return base.Text.Replace("'", "''");
+                // Reads the text as it was typed or set, so writing it back changes nothing.
+                return base.Text;
             }
             set
             {

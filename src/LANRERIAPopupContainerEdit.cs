@@ -270,6 +270,8 @@ namespace BraviLia
             if (disposing)
             {
                 this.CloseUp -= LANRERIAPopupContainerEdit_CloseUp;
+                // Detaches the Leave handler from LastControl, which may outlive this editor.
+                LastControl = null;
                 // Disposing the container also disposes the control hosted through ControlToPopup.
                 // The IsDisposed check and the null reset keep a second Dispose from touching it
                 // again.

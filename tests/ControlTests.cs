@@ -39,7 +39,7 @@ namespace BraviLia.Tests
         }
 
         [Fact]
-        public void MultiLineTextBoxDoublesQuotesLimitsLengthAndColoursOnFocus()
+        public void MultiLineTextBoxKeepsQuotesLimitsLengthAndColoursOnFocus()
         {
             Form form = new Form();
             LANRERIAMultiLineTextBox memo = new LANRERIAMultiLineTextBox { MaxLength = 3, BackColor = Color.Khaki };
@@ -54,17 +54,18 @@ namespace BraviLia.Tests
                 },
                 () =>
                 {
-                    Assert.Equal("ab''", memo.Text);
+                    Assert.Equal("ab'", memo.Text);
                     memo.MaxLength = 0;
                     FormRunner.User("type efgh");
                 },
                 () =>
                 {
-                    Assert.Equal("ab''efgh", memo.Text);
+                    Assert.Equal("ab'efgh", memo.Text);
                     other.Focus();
                     Assert.Equal(Color.Khaki, memo.BackColor);
                     memo.Text = "it's";
-                    Assert.Equal("it''s", memo.Text);
+                    memo.Text = memo.Text;
+                    Assert.Equal("it's", memo.Text);
                 });
         }
 
