@@ -5,17 +5,16 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Registrator
 {
+    /// <summary>A registered editor: its name and the type of its repository item.</summary>
     public class EditorClassInfo
     {
         public EditorClassInfo(string name, Type editorType, Type propertiesType)
         {
             Name = name;
-            EditorType = editorType;
             PropertiesType = propertiesType;
         }
 
         public string Name { get; private set; }
-        public Type EditorType { get; private set; }
         public Type PropertiesType { get; private set; }
     }
 
