@@ -256,8 +256,7 @@ namespace BraviLia
             if (LicenseManager.UsageMode == LicenseUsageMode.Runtime)
             {
                 Properties.PopupSizeable = false;
-                PopupContainerControl popupContainer = new PopupContainerControl();
-                Properties.PopupControl = popupContainer;               
+                Properties.PopupControl = new PopupContainerControl();
                 this.CloseUp += LANRERIAPopupContainerEdit_CloseUp;
             }
         }       
