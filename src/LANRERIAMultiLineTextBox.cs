@@ -117,7 +117,7 @@ namespace BraviLia
             }
         }
         /// <summary>
-        /// To increase time visibility to control
+        /// To set label along with control
         /// </summary>
         [Browsable(false)]
         [DefaultValue(null)]
